@@ -72,6 +72,14 @@ namespace DRAROTRO.HumanResources.SS2020.Entities
             }
         }
 
+        [DisplayName("Lim. Min.")]
+        [ReadOnly(true)]
+        public double LimMin { get; set; }
+
+        [DisplayName("Lim. Máx.")]
+        [ReadOnly(true)]
+        public double LimMax { get; set; }
+
         [DisplayName("%Layoff")]
         [ReadOnly(true)]
         [DisplayFormat(DataFormatString = "{0:P}")]
