@@ -12,12 +12,12 @@ namespace DRAROTRO.HumanResources.SS2020.Tests
     /// </summary>
     public class LinhasTests
     {
-        private static LinhaProcLayoff Compensacao(double rmmg, double diasPeriodo, double retribNormalPorDia,
+        private static LinhaProcLayoff Compensacao(double diasPeriodo, double retribNormalPorDia,
             double percLayoff, double duracao)
         {
             var linha = new LinhaProcLayoff
             {
-                RMMG = rmmg,
+                RMMG = 635,
                 DiasPeriodo = diasPeriodo,
                 RetribNormalPorDia = retribNormalPorDia,
                 PercLayoff = percLayoff
@@ -58,7 +58,7 @@ namespace DRAROTRO.HumanResources.SS2020.Tests
         public void LayoffMinimumIsTwoThirdsOfNormalPayBetweenOneAndThreeRmmg(double diasPeriodo,
             double retribNormalPorDia, double percLayoff, double duracao, double retribMin, double novoValor)
         {
-            var linha = Compensacao(635, diasPeriodo, retribNormalPorDia, percLayoff, duracao);
+            var linha = Compensacao(diasPeriodo, retribNormalPorDia, percLayoff, duracao);
 
             Assert.Equal(retribMin, linha.RetribMin, 9);
             Assert.Equal(novoValor, linha.NovoValor);
@@ -99,7 +99,7 @@ namespace DRAROTRO.HumanResources.SS2020.Tests
         {
             var linhas = new List<ILinhaProcessamento>
             {
-                Compensacao(635, 30, 30, 0.5, 30),
+                Compensacao(30, 30, 0.5, 30),
                 new LinhaProcLayoff { Tipo = LinhaProcLayoff.eTipoRemuneracao.Vencimento, PercLayoff = 0.35, Duracao = 5 },
                 new Processamento { ValorAtual = 100, NovoValor = 120, Duracao = 5 }
             };
