@@ -134,6 +134,7 @@ namespace DRAROTRO.HumanResources.SS2020.Entities
 
                 _novaCompen = value.Arredonda(2);
                 PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(nameof(NovoValor)));
+                PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(nameof(Diferenca)));
             }
         }
 

@@ -86,6 +86,7 @@ namespace DRAROTRO.HumanResources.SS2020.Entities
                 // that saves the line only ever see cent values.
                 _novoValor = value.Arredonda(2);
                 PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(nameof(NovoValor)));
+                PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(nameof(Diferenca)));
             }
         }
 

@@ -47,7 +47,7 @@ namespace DRAROTRO.HumanResources.SS2020.Tests
             Assert.Equal(635, linha.RetribMin);
             Assert.Equal(185, linha.NovoValor);
             Assert.Equal(85, linha.Diferenca);
-            Assert.Equal(new[] { "Duracao", "NovoValor", "LimMin", "LimMax" }, avisos);
+            Assert.Equal(new[] { "Duracao", "NovoValor", "Diferenca", "LimMin", "LimMax" }, avisos);
         }
 
         [Theory]
@@ -91,7 +91,7 @@ namespace DRAROTRO.HumanResources.SS2020.Tests
             Assert.Equal(guardado, linha.NovoValor);
             Assert.Equal(guardado - 10, linha.Diferenca);
             Assert.Equal(12.5, linha.DuracaoSegSocial);
-            Assert.Equal(new[] { "NovoValor", "Duracao", "LimMin", "LimMax" }, avisos);
+            Assert.Equal(new[] { "NovoValor", "Diferenca", "Duracao", "LimMin", "LimMax" }, avisos);
         }
 
         [Fact]
