@@ -8,7 +8,7 @@ using Xunit;
 namespace DRAROTRO.HumanResources.SS2020.Tests
 {
     /// <summary>
-    /// The jobs of the processed lines and the grid rows, and the rules they rest on.
+    /// What the processed lines and the grid rows do, and the rules they rest on.
     /// </summary>
     public class LinhasTests
     {
